@@ -1,0 +1,8 @@
+namespace WindowsUpdatesChecker
+{
+    using System.Windows;
+
+    public partial class App
+    {
+    }
+}
