@@ -30,6 +30,8 @@ namespace WindowsUpdatesChecker
         {
             try
             {
+                // The on-screen list is cleared before the start entry, so it shows only this run.
+                Log.Items.Clear();
                 logger.WriteInfo("Проверка начата");
                 CheckUpdates();
                 logger.WriteInfo("Проверка завершена");
@@ -56,10 +58,6 @@ namespace WindowsUpdatesChecker
 
         private void CheckUpdatesInternal(UpdateChecker updateChecker, List<UpdateInfo> updates)
         {
-            // Clearing here also removes the "check started" entry just written, so the on-screen
-            // list shows only this run from this point on.
-            Log.Items.Clear();
-
             foreach (var updateInfo in updates)
             {
                 logger.WriteInfo(String.Format("Проверка наличия обновления {0}", updateInfo.Name));
